@@ -53,6 +53,9 @@ namespace KougoView
 			//フォーム
 			this.InitializeComponent();
 
+			//検索語句の入力補完に検索履歴を使う
+			this.comboBoxFind.AutoCompleteCustomSource = this.macsc_Find;
+
 			//リソースから値を読み出し
 			this.IntializeFromResource();
 
@@ -773,9 +776,9 @@ namespace KougoView
 					Book, Chapter, indexVerse];
 					if (this.mb_LineFeed)
 					{
-						// A lone carriage return is added, so offsets stay one character per line
+						// A lone line feed is added, so offsets stay one character per line
 						// break.
-						strText += "\r";
+						strText += "\n";
 					}
 					int indexText = 0;
 					while (indexText < strText.Length) //本文の文字数分繰り返し
@@ -1018,7 +1021,10 @@ namespace KougoView
 					//文字列が尽きたとき
 					if (wordLength >= find.Length)
 					{
-						findArray.Add(find.Substring(0));//残りの語句を単語とみなす
+						if (find.Length > 0)
+						{
+							findArray.Add(find.Substring(0));//残りの語句を単語とみなす
+						}
 						break;
 					}
 				}
