@@ -43,9 +43,9 @@ namespace KougoView.Tests
 			this.mfb_Form = Open();
 		}
 
-		protected T Get<T>(string name) where T : class
+		protected T Get<T>(string name) where T : Control
 		{
-			return (T)(object)this.mfb_Form.Controls.Find(name, true)[0];
+			return (T)this.mfb_Form.Controls.Find(name, true)[0];
 		}
 
 		protected ComboBox Book { get { return this.Get<ComboBox>("comboBoxBook"); } }
@@ -58,7 +58,7 @@ namespace KougoView.Tests
 		protected void Click(string name)
 		{
 			Button button = this.Get<Button>(name);
-			TabPage page = button.Parent as TabPage;
+			TabPage page = null;
 			for (Control c = button.Parent; page == null && c != null; c = c.Parent)
 			{
 				page = c as TabPage;
