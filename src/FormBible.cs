@@ -28,6 +28,7 @@ namespace KougoView
 		private BibleData mbd_BibleData; //聖書データクラス
 		private float mf_RichTextFontSize = 12; //テキストボックスの初期フォントサイズ
 		private string ms_RichTextFontFamilyName = string.Empty; //テキストボックスの初期フォント名
+		private Font mfnt_RichTextFont; //表示中の本文のフォント
 		private string ms_UserName = System.Environment.UserName; //ユーザー名
 		private bool mb_LineFeed = true; //節ごとに改行するか
 		private AutoCompleteStringCollection macsc_Find = new AutoCompleteStringCollection(); //検索語句
@@ -470,6 +471,12 @@ namespace KougoView
 			//リストクリア
 			listViewMemo.Items.Clear();
 
+			//読みこみ前の処理
+			if (this.mbd_BibleData == null)
+			{
+				return;
+			}
+
 			//メモの件数を取得
 			for (int indexBook = 0; indexBook < this.mi_MaxBook;
 				indexBook++)
@@ -756,6 +763,12 @@ namespace KougoView
 
 				//文字表示
 				this.richTextBoxVerse.Clear();
+				//前回のフォントオブジェクトの解放
+				if (this.mfnt_RichTextFont != null)
+				{
+					this.mfnt_RichTextFont.Dispose();
+				}
+				this.mfnt_RichTextFont = font;
 				int offset = 0;
 				for (int indexVerse = 0; indexVerse < totalVerse;
 					indexVerse++) //1章～節数

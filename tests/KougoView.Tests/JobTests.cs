@@ -26,6 +26,11 @@ namespace KougoView.Tests
 			Assert.Equal("詩篇", this.Book.Text);
 			Assert.Equal("2篇", this.Chapter.Text);
 			Assert.StartsWith("2:1 詩篇 2章1節", this.Verse.Text);
+
+			// 聖書データファイルがなく ReadBible が何も読まなかった時も、章メモリストは例外を出さない
+			typeof(FormBible).GetField("mbd_BibleData", BindingFlags.Instance | BindingFlags.NonPublic)
+				.SetValue(this.mfb_Form, null);
+			this.Call("SetupMemoList");
 		}
 
 		[Fact]
