@@ -287,17 +287,17 @@ namespace KougoView
 				this.Width = this.mus_UserSetting.Width;
 				this.splitContainerText.SplitterDistance = this.mus_UserSetting.Distance;
 				//フォームの位置（画面外に出たら画面端にする）
-				Rectangle rectRrimaryScreen = Screen.PrimaryScreen.Bounds;
+				Rectangle rectPrimaryScreen = Screen.PrimaryScreen.Bounds;
 				int x = this.mus_UserSetting.X;
 				int y = this.mus_UserSetting.Y;
 				// Only the right and bottom edges are checked, with a 30-pixel margin, so a window
 				// at least that far off those edges is still reachable; negative coordinates are
 				// kept.
-				if (x >= rectRrimaryScreen.Width - 30)
+				if (x >= rectPrimaryScreen.Width - 30)
 				{
 					x = 10;
 				}
-				if (y >= rectRrimaryScreen.Height - 30)
+				if (y >= rectPrimaryScreen.Height - 30)
 				{
 					y = 10;
 				}
@@ -531,10 +531,10 @@ namespace KougoView
 			for (int i = 0; i < intMaxChapter; i++)
 			{
 				string strChapter = (i + 1).ToString();
-				int Book = int.Parse(Message.StringIndexPsalm);
+				int indexPsalm = int.Parse(Message.StringIndexPsalm);
 				// StringIndexPsalm is a 0-based index, so it is compared with the 1-based intBook
 				// after adding one.
-				if (intBook != Book + 1)
+				if (intBook != indexPsalm + 1)
 				{
 					strChapter += Message.StringChapterRegular;
 				}
@@ -743,19 +743,19 @@ namespace KougoView
 
 				// Falls back to the default book and the first chapter when nothing is selected,
 				// so the verse arrays are still indexed in range.
-				int Book = this.mi_DefaultBook - 1;
+				int indexBook = this.mi_DefaultBook - 1;
 				if( 0 <= this.comboBoxBook.SelectedIndex )
 				{
-					Book = this.comboBoxBook.SelectedIndex;
+					indexBook = this.comboBoxBook.SelectedIndex;
 				}
 
-				int Chapter = 0;
+				int indexChapter = 0;
 				if( 0 <= this.comboBoxChapter.SelectedIndex )
 				{
-					Chapter = this.comboBoxChapter.SelectedIndex;
+					indexChapter = this.comboBoxChapter.SelectedIndex;
 				}
 
-				int totalVerse = this.mbd_BibleData.IntVerse[Book, Chapter];
+				int totalVerse = this.mbd_BibleData.IntVerse[indexBook, indexChapter];
 
 				//表示中断
 				this.richTextBoxVerse.Visible = false;
@@ -774,7 +774,7 @@ namespace KougoView
 					indexVerse++) //1章～節数
 				{
 					//節番号
-					string strVerse = string.Format("{0}{1}{2} ", (Chapter + 1), cs_Colon,
+					string strVerse = string.Format("{0}{1}{2} ", (indexChapter + 1), cs_Colon,
 						(indexVerse + 1));
 					this.richTextBoxVerse.AppendText(strVerse);
 					// Every run is appended, selected and then styled; offset tracks the running
@@ -786,7 +786,7 @@ namespace KougoView
 
 					//本文
 					string strText = this.mbd_BibleData.StringVerse[
-					Book, Chapter, indexVerse];
+					indexBook, indexChapter, indexVerse];
 					if (this.mb_LineFeed)
 					{
 						// A lone line feed is added, so offsets stay one character per line
@@ -800,7 +800,7 @@ namespace KougoView
 						string textHead = strText.Substring(indexText);
 
 						//強調語句
-						int find1 = -1;
+						int firstFind = -1;
 						// When several terms match, the earliest position wins; wordLength is
 						// reused to hold the index of that term.
 						if (this.mb_Find && findArray.Count > 0)
@@ -812,14 +812,14 @@ namespace KougoView
 								int tmpFind = textHead.IndexOf(findArray[indexFind]);
 								if (tmpFind >= 0)
 								{
-									if (find1 < 0)
+									if (firstFind < 0)
 									{
-										find1 = tmpFind;
+										firstFind = tmpFind;
 										wordLength = indexFind; //強調語句の語句番号を適宜更新
 									}
-									else if (tmpFind < find1)
+									else if (tmpFind < firstFind)
 									{
-										find1 = tmpFind;
+										firstFind = tmpFind;
 										wordLength = indexFind; //強調語句の語句番号を適宜更新
 									}
 								}
@@ -830,10 +830,10 @@ namespace KougoView
 						string beforFind = textHead; //強調前の文
 						string strFind = string.Empty; //強調文
 
-						if (find1 >= 0) //強調語句を含む場合
+						if (firstFind >= 0) //強調語句を含む場合
 						{
-							beforFind = textHead.Substring(0, find1);
-							strFind = textHead.Substring(find1,
+							beforFind = textHead.Substring(0, firstFind);
+							strFind = textHead.Substring(firstFind,
 								findArray[wordLength].Length);
 						}
 
@@ -1383,11 +1383,11 @@ namespace KougoView
 				}
 
 				//章（１始まりのしおり）
-				int manyChapter = int.Parse(strChapter) - 1;
-				if (this.comboBoxChapter.SelectedIndex != manyChapter)
+				int indexChapter = int.Parse(strChapter) - 1;
+				if (this.comboBoxChapter.SelectedIndex != indexChapter)
 				{
 					blResult = true;
-					this.comboBoxChapter.SelectedIndex = manyChapter;
+					this.comboBoxChapter.SelectedIndex = indexChapter;
 				}
 
 				//節
@@ -1647,14 +1647,14 @@ namespace KougoView
 		/// <param name="e"></param>
 		private void listViewBookmark_SizeChanged(object sender, EventArgs e)
 		{
-			int strwidth = this.listViewBookmark.Width;
-			strwidth -= this.listViewBookmark.Columns[0].Width;
-			strwidth -= this.listViewBookmark.Columns[1].Width;
-			strwidth -= this.listViewBookmark.Columns[2].Width;
+			int width = this.listViewBookmark.Width;
+			width -= this.listViewBookmark.Columns[0].Width;
+			width -= this.listViewBookmark.Columns[1].Width;
+			width -= this.listViewBookmark.Columns[2].Width;
 			// 24 pixels are kept back, probably for the scroll bar and border, so the text column
 			// fills the rest.
-			strwidth -= 24;
-			this.listViewBookmark.Columns[3].Width = strwidth;
+			width -= 24;
+			this.listViewBookmark.Columns[3].Width = width;
 		}
 
 		/// <summary>
@@ -1736,12 +1736,12 @@ namespace KougoView
 		/// <param name="e"></param>
 		private void listViewFind_SizeChanged(object sender, EventArgs e)
 		{
-			int strwidth = this.listViewFind.Width;
-			strwidth -= this.listViewFind.Columns[0].Width;
-			strwidth -= this.listViewFind.Columns[1].Width;
-			strwidth -= this.listViewFind.Columns[2].Width;
-			strwidth -= 24;
-			this.listViewFind.Columns[3].Width = strwidth;
+			int width = this.listViewFind.Width;
+			width -= this.listViewFind.Columns[0].Width;
+			width -= this.listViewFind.Columns[1].Width;
+			width -= this.listViewFind.Columns[2].Width;
+			width -= 24;
+			this.listViewFind.Columns[3].Width = width;
 		}
 
 		/// <summary>
@@ -2055,10 +2055,10 @@ namespace KougoView
 					strWork += this.mbd_BibleData.StringBibleBookName[indexBook];
 					strWork += cs_Space;
 					strWork += (indexChapter + 1).ToString();
-					int Book = int.Parse(Message.StringIndexPsalm);
+					int indexPsalm = int.Parse(Message.StringIndexPsalm);
 					// Unlike SetupChapter, indexBook here is already 0-based, so it is compared
 					// without adding one.
-					if (indexBook != Book)
+					if (indexBook != indexPsalm)
 					{
 						strWork += Message.StringChapterRegular;
 					}
