@@ -186,7 +186,7 @@ namespace KougoView
 				}
 				for (int n = 0; n < i; n++)
 				{
-					s = this.macsc_Find[n].ToString();
+					s = this.macsc_Find[n];
 					this.mus_UserSetting.Find[n] = s;
 				}
 
@@ -301,8 +301,7 @@ namespace KougoView
 				{
 					y = 10;
 				}
-				Point pos = new Point(x, y);
-				this.Location = pos;
+				this.Location = new Point(x, y);
 
 				//検索リスト列幅
 				this.listViewFind.Columns[0].Width = this.mus_UserSetting.FindBook;
@@ -1339,7 +1338,7 @@ namespace KougoView
 				}
 				string chapter = strBookmark.Substring(0, i);
 				// Parsed only to make a bad chapter throw here, before any navigation starts.
-				int cNum = int.Parse(chapter);
+				int.Parse(chapter);
 				strBookmark = strBookmark.Substring(i + 1);
 
 				//しおりの節
@@ -1868,7 +1867,7 @@ namespace KougoView
 			if (values.Length > 2 && values[2] != strVerse)
 			{
 				string strHistory = values[0] + cc_UnderScore
-					+ (values[1]) + cc_UnderScore
+					+ values[1] + cc_UnderScore
 					+ strVerse;
 
 				this.ms_History[this.mi_HistoryIndex] = strHistory;
